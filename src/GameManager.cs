@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class GameManager : MonoBehaviour
+{
+	public void OnTimeout()
+	{
+		Debug.Log("[GAME] Time is up");
+	}
+}
