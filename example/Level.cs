@@ -13,7 +13,7 @@ public static class Level
 		timer.timerText = [clock.AddComponent<TextMesh>()];
 		clock.AddComponent<AudioSource>();
 		GameObject cube = new GameObject("Cube");
-		cube.transform.position = new Vector3(0.3f, 0f, 0.4f);
+		cube.transform.position = new Vector3(0.18f, 0f, 0.24f);
 		cube.AddComponent<TestCube>();
 		cube.AddComponent<ObjectAction>();
 		Collider collider = cube.AddComponent<Collider>();
