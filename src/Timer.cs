@@ -27,12 +27,12 @@ public class Timer : MonoBehaviour
 			for (int i = 0; i < timerText.Length; i++)
 			{
 				timerText[i].text = Mathf.FloorToInt(levelTime).ToString();
-				
-				if (levelTime < nextBeatTime)
-				{
-					audio.PlayOneShot(beatSound);
-					nextBeatTime--;
-				}
+			}
+			
+			if (levelTime < nextBeatTime)
+			{
+				audio.PlayOneShot(beatSound);
+				nextBeatTime--;
 			}
 			
 			if (levelTime <= 1f)
