@@ -38,10 +38,10 @@ public class TractorBeam : MonoBehaviour
 		// The list includes the beam's own transform and any deeper descendants.
 		foreach (Transform t in transform.GetComponentsInChildren<Transform>()) {
 			if (t.position != transform.position) {
-				Vector3 direction = (transform.position - t.transform.position);
+				Vector3 direction = transform.position - t.position;
 				// The unit direction times pullSpeed moves the object a fixed 0.1 units per frame
 				// toward the centre.
-				t.transform.position = t.transform.position + direction/direction.magnitude*pullSpeed;
+				t.position = t.position + direction/direction.magnitude*pullSpeed;
 			}
 		}
 	}
